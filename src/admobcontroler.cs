@@ -19,13 +19,17 @@ public class admobcontroler: MonoBehaviour
 		if (instance == null)
 			instance = this;
 		else
+		{
 			Destroy (gameObject);
+			return;
+		}
 
 		DontDestroyOnLoad(gameObject);
 
         MakeNewAdmobAd();
         ShowBanner();
         RequestReward();
+        this.rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
 
 	}
 

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class SoundManager
+{
+	static AudioSource soundFx = new GameObject("SoundManager").AddComponent<AudioSource>();
+
+	public static void PlaySfx(AudioClip clip)
+	{
+		soundFx.PlayOneShot(clip);
+	}
+}
