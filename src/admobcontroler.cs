@@ -41,7 +41,7 @@ public class admobcontroler: MonoBehaviour
 
 
         AdRequest request = new AdRequest.Builder().Build();
-        this.rewardBasedVideo.LoadAd(request, reward);
+        this.rewardBasedVideo.LoadAd(request, rewardId);
     }
 
     public void showReward()
@@ -68,7 +68,7 @@ public class admobcontroler: MonoBehaviour
 
 
     #region BANNER VIEW
-    private const string bannarid = "YOUR_BANNER_AD_UNIT_ID";
+    private const string bannerId = "YOUR_BANNER_AD_UNIT_ID";
     RewardBasedVideoAd rewardBasedVideo;
     
 
@@ -81,7 +81,7 @@ public class admobcontroler: MonoBehaviour
 
     public void RequestBanner()
     {
-        this.bannerView = new BannerView(bannarid, AdSize.Banner, AdPosition.Bottom);
+        this.bannerView = new BannerView(bannerId, AdSize.Banner, AdPosition.Bottom);
         AdRequest request = new AdRequest.Builder().Build();
         this.bannerView.LoadAd(request);
         this.bannerView.Show();
@@ -107,14 +107,14 @@ public class admobcontroler: MonoBehaviour
     #endregion 
 
     #region ADMOB 
-    private const string intersianalid = "YOUR_INTERSTITIAL_AD_UNIT_ID";
+    private const string interstitialId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
     AdRequest request;
     InterstitialAd interstitial;
-    private const string reward = "YOUR_REWARDED_AD_UNIT_ID";
+    private const string rewardId = "YOUR_REWARDED_AD_UNIT_ID";
     private void MakeNewAdmobAd()
     {
-        this.interstitial = new InterstitialAd(intersianalid);
-        this.interstitial.OnAdClosed += Intesisal_OnAdClosed;
+        this.interstitial = new InterstitialAd(interstitialId);
+        this.interstitial.OnAdClosed += Interstitial_OnAdClosed;
         this.request = new AdRequest.Builder().Build();
         this.interstitial.LoadAd(request);
     }
@@ -126,7 +126,7 @@ public class admobcontroler: MonoBehaviour
         
 
     }
-    void Intesisal_OnAdClosed(object sender, System.EventArgs e)
+    void Interstitial_OnAdClosed(object sender, System.EventArgs e)
     {
         if (this.interstitial != null)
             this.interstitial.Destroy();
